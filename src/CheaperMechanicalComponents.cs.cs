@@ -25,7 +25,7 @@ namespace CheaperMechanicalComponents
             EquinoxsModUtils.ModUtils.GameDefinesLoaded += OnGameDefinesLoaded;
 
             Logger.LogInfo("PluginName: " + PluginName + ", VersionString: " + VersionString + " is loaded.");
-            Log = base.Logger;
+            Log = Logger;
         }
 
         private void OnGameDefinesLoaded(object sender, EventArgs e)
